@@ -161,7 +161,7 @@ namespace PIDKey_2014
                 for (int i = 1; i <= loopTo; i++)
                 {
                     string path = Checker.PKeyConfigData[i, 1];
-                    if (path.StartsWith(Application.StartupPath + Path.DirectorySeparatorChar))
+                    if (path.StartsWith(Application.StartupPath))
                     {
                         path = path.Remove(0, Application.StartupPath.Length);
                     }
