@@ -466,7 +466,7 @@ namespace PIDKey_2014
 
                         // A path under the startup folder is kept relative by cutting that many
                         // leading characters. Button1_Click adds the folder back for paths without
-                        // a colon.
+                        // a colon that are not network paths.
                         if (filen[0].Contains(Application.StartupPath))
                         {
                             filen[0] = filen[0].Remove(0, Application.StartupPath.Length);
@@ -488,6 +488,8 @@ namespace PIDKey_2014
                     ProjectData.ClearProjectError();
                 }
             }
+
+            Open.Dispose();
         }
 
         private void DelConfigToolStripMenuItem_Click(object sender, EventArgs e)
@@ -524,9 +526,10 @@ namespace PIDKey_2014
                 if (Operators.CompareString(ListView1.Items[x].Text, "", true) != 0)
                 {
                     Checker.PKeyConfigData[indexToMove, 0] = ListView1.Items[x].Text;
-                    // A path without a drive colon is taken as relative to the startup folder, so
-                    // "\data\a.xrm-ms" becomes StartupPath + "\data\a.xrm-ms".
-                    if (!ListView1.Items[x].SubItems[1].Text.Contains(":"))
+                    // A path without a drive colon that is not a network path (\\server\share) is
+                    // taken as relative to the startup folder, so "\data\a.xrm-ms" becomes
+                    // StartupPath + "\data\a.xrm-ms".
+                    if (!ListView1.Items[x].SubItems[1].Text.Contains(":") && !ListView1.Items[x].SubItems[1].Text.StartsWith(@"\\"))
                     {
                         Checker.PKeyConfigData[indexToMove, 1] = Application.StartupPath + ListView1.Items[x].SubItems[1].Text;
                     }
