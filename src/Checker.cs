@@ -23,8 +23,7 @@ namespace PIDKey_2014
         {
             ComboBox ComboBox1 = PIDKey_2014.My.MyProject.Forms.Form1.ComboBox1;
             ComboBox1.Items.Clear();
-            int loopTo = PKeyConfigData.GetUpperBound(0);
-            for (int i = 0; i <= loopTo; i++)
+            for (int i = 0; i <= PKeyConfigData.GetUpperBound(0); i++)
                 ComboBox1.Items.Add(PKeyConfigData[i, 0]);
             ComboBox1.SelectedIndex = 0;
         }

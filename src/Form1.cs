@@ -135,7 +135,7 @@ namespace PIDKey_2014
             Text = Lang.MainWindowTXT;
             string[] lines = File.Exists(SettingsFile) ? File.ReadAllLines(SettingsFile) : new string[0];
             int rows = Math.Max(lines.Length - 1, 0) / 2;
-            Checker.PKeyConfigData = new string[checked(rows + 1), 2];
+            Checker.PKeyConfigData = new string[rows + 1, 2];
             Checker.PKeyConfigData[0, 0] = Lang.SystemPidConfigTXT;
             Checker.PKeyConfigData[0, 1] = WINDIR + @"\system32\spp\tokens\pkeyconfig\pkeyconfig.xrm-ms";
             for (int i = 1; i <= rows; i++)
@@ -157,8 +157,7 @@ namespace PIDKey_2014
         {
             using (var Dialog = new SetPKeyConfiguration())
             {
-                int loopTo = Checker.PKeyConfigData.GetUpperBound(0);
-                for (int i = 1; i <= loopTo; i++)
+                for (int i = 1; i <= Checker.PKeyConfigData.GetUpperBound(0); i++)
                 {
                     string path = Checker.PKeyConfigData[i, 1];
                     if (path.StartsWith(Application.StartupPath))
@@ -179,8 +178,7 @@ namespace PIDKey_2014
         public void SaveProgramSetting()
         {
             var lines = new List<string>() { Checker.LastPCONFIGIndex.ToString() };
-            int loopTo = Checker.PKeyConfigData.GetUpperBound(0);
-            for (int i = 1; i <= loopTo; i++)
+            for (int i = 1; i <= Checker.PKeyConfigData.GetUpperBound(0); i++)
             {
                 lines.Add(Checker.PKeyConfigData[i, 0]);
                 lines.Add(Checker.PKeyConfigData[i, 1]);

@@ -19,7 +19,6 @@ namespace PIDKey_2014
             // replace the designer defaults.
             Load += SetPKeyConfiguration_Load;
             // This call is required by the designer.
-            indexToMove = 0;
             InitializeComponent();
         }
         // Form overrides dispose to clean up the component list.
@@ -127,7 +126,7 @@ namespace PIDKey_2014
             DelConfigToolStripMenuItem.Size = new Size(150, 24);
             DelConfigToolStripMenuItem.Text = "DelConfig";
             // 
-            // The Me
+            // SetPKeyConfiguration
             // 
             AutoScaleDimensions = new SizeF(8.0f, 16.0f);
             AutoScaleMode = AutoScaleMode.Font;
@@ -347,9 +346,7 @@ namespace PIDKey_2014
         /// </summary>
         private void ListView1_DragEnter(object sender, DragEventArgs e)
         {
-            var step = default(int);
-            var loopTo = checked(e.Data.GetFormats().Length - 1);
-            for (step = 0; step <= loopTo; step++)
+            for (int step = 0; step < e.Data.GetFormats().Length; step++)
             {
                 if (e.Data.GetFormats()[step].Equals("System.Windows.Forms.ListView+SelectedListViewItemCollection"))
                 {
@@ -373,12 +370,11 @@ namespace PIDKey_2014
                     int dropIndex = dragToItem.Index;
                     // The selected items are copied first because inserting clones and removing
                     // originals changes SelectedItems while the loop runs.
-                    var SIs = new ListViewItem[checked(ListView1.SelectedItems.Count + 1)];
-                    var loopTo = checked(ListView1.SelectedItems.Count - 1);
-                    for (indexToMove = 0; indexToMove <= loopTo; indexToMove++)
+                    var SIs = new ListViewItem[ListView1.SelectedItems.Count];
+                    int lastSelected = ListView1.SelectedItems.Count - 1;
+                    for (indexToMove = 0; indexToMove <= lastSelected; indexToMove++)
                         SIs[indexToMove] = ListView1.SelectedItems[indexToMove];
-                    var loopTo1 = checked(ListView1.SelectedItems.Count - 1);
-                    for (indexToMove = 0; indexToMove <= loopTo1; indexToMove++)
+                    for (indexToMove = 0; indexToMove <= lastSelected; indexToMove++)
                     {
                         ListViewItem sitem = SIs[indexToMove];
                         int i = dropIndex;
@@ -394,19 +390,13 @@ namespace PIDKey_2014
                         // inserts at 3 (A,B,C,A',D), and removing A leaves B,C,A',D.
                         if (sitem.Index < i)
                         {
-                            checked
-                            {
-                                i = i + 1;
-                            }
+                            i = i + 1;
                         }
                         else
                         {
-                            checked
-                            {
-                                // Moving up, each further selected item is placed one row lower
-                                // than the one before, so the dragged block keeps its order.
-                                i = dropIndex + indexToMove;
-                            }
+                            // Moving up, each further selected item is placed one row lower
+                            // than the one before, so the dragged block keeps its order.
+                            i = dropIndex + indexToMove;
                         }
 
                         // The clone is inserted before the original is removed. Indexes taken from
@@ -432,8 +422,7 @@ namespace PIDKey_2014
             {
                 try
                 {
-                    string[] filen;
-                    filen = Open.FileNames;
+                    string[] filen = Open.FileNames;
                     string ax = "";
                     // Prefills the name prompt with the selected item's name. With several
                     // selected, the last one wins.
@@ -476,16 +465,13 @@ namespace PIDKey_2014
                         tmpItem.SubItems.Add(filen[0]);
                         // The new item goes after the selection. With nothing selected Y is 0, so
                         // it goes at index 1, or at 0 when the list is empty.
-                        ListView1.Items.Insert(Math.Min(checked(Y + 1), ListView1.Items.Count), tmpItem);
+                        ListView1.Items.Insert(Math.Min(Y + 1, ListView1.Items.Count), tmpItem);
                         tmpItem.Selected = true;
                     }
                 }
                 catch (Exception ex)
                 {
-                    ProjectData.SetProjectError(ex);
-                    var er = ex;
-                    MessageBox.Show(Lang.OpenFileErrorTxt + er.Message);
-                    ProjectData.ClearProjectError();
+                    MessageBox.Show(Lang.OpenFileErrorTxt + ex.Message);
                 }
             }
 
@@ -505,23 +491,21 @@ namespace PIDKey_2014
             int i = ListView1.Items.Count;
             // PKeyConfigData has two columns, so Length / 2 is its row count, and the 1 removed is
             // row 0, the system file. For example, 4 rows give 8 / 2 - 1 = 3 list entries.
-            int itemC = (int)Math.Round(Checker.PKeyConfigData.Length / 2d - 1d);
+            int itemC = Checker.PKeyConfigData.Length / 2 - 1;
             // The array is rebuilt only when the entry count changed. Otherwise the existing rows,
             // including row 0, are overwritten in place.
-            if ((i != itemC))
+            if (i != itemC)
             {
-                Checker.PKeyConfigData = new string[0, 0];
-                Checker.PKeyConfigData = new string[checked(i + 1), 2];
+                Checker.PKeyConfigData = new string[i + 1, 2];
                 Checker.PKeyConfigData[0, 0] = Lang.SystemPidConfigTXT;
                 Checker.PKeyConfigData[0, 1] = PIDKey_2014.My.MyProject.Forms.Form1.WINDIR + @"\system32\spp\tokens\pkeyconfig\pkeyconfig.xrm-ms";
             }
 
-            int loopTo = i;
             // Row indexToMove holds list item indexToMove - 1, because row 0 is reserved for the
             // system file.
-            for (indexToMove = 1; indexToMove <= loopTo; indexToMove++)
+            for (indexToMove = 1; indexToMove <= i; indexToMove++)
             {
-                int x = checked(indexToMove - 1);
+                int x = indexToMove - 1;
                 // A row whose list item has an empty name is not written.
                 if (Operators.CompareString(ListView1.Items[x].Text, "", true) != 0)
                 {
