@@ -13,14 +13,14 @@ using My = PIDKey_2014.My.MyProject;
 /// Each test starts the main window as the program does, through the Form1 default instance, and
 /// works the dialogs while their modal loops run.
 /// </summary>
-public class JobTests : IDisposable
+public class KeyConfigsTests : IDisposable
 {
     static readonly string Dir = Application.StartupPath;
     static readonly string SettingsFile = Path.Combine(Dir, "settings.txt");
     static readonly string Sep = Path.DirectorySeparatorChar.ToString();
     static readonly string SystemPath = My.Forms.Form1.WINDIR + @"\system32\spp\tokens\pkeyconfig\pkeyconfig.xrm-ms";
 
-    public JobTests()
+    public KeyConfigsTests()
     {
         My.Forms.Comment.Dispose();
     }
